@@ -1,5 +1,5 @@
 #!/bin/bash
-# Builds, then runs ConsoleApp2.exe under Mono, each case in a new folder that stands in for drive C:.
+# Runs each case under Mono in a new folder standing in for drive C:.
 dotnet build -nologo -v q || exit 1
 exe=$PWD/bin/Debug/net48/ConsoleApp2.exe base=$(mktemp -d) p=0 f=0
 run() {
@@ -10,6 +10,8 @@ ok() { if [ $? = 0 ]; then p=$((p+1)); else f=$((f+1)); echo "FAIL: $1: $out"; f
 
 run true
 [ "$out" = $'Starting\nCompleted' ] && [ "$(cat 'c:\/a/x' 'c:\/a/b/y')" = $'one\ntwo' ]; ok install
+echo old >'c:\/a/x' && out=$(mono "$exe")
+[ "$out" = $'Starting\nCompleted' ] && [ "$(cat 'c:\/a/x')" = one ]; ok rerun
 run touch 'C:\coddgpwebview\coddgp-console\WindowsFormsApp1.exe'
 [ -z "$out" ] && [ ! -e 'c:\' ]; ok installed
 run rm 'c:\coddgpwebview.zip'

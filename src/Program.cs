@@ -9,7 +9,7 @@ namespace ConsoleApp2
         private static void Main(string[] args)
         {
 
-            // Any exception, such as a missing archive or an entry that already exists under C:\,
+            // Any exception, such as a missing archive or an entry that would land outside c:\,
             // is printed and swallowed, so the process still exits normally.
             try
             {
@@ -26,7 +26,14 @@ namespace ConsoleApp2
                     string folderPath = @"c:\";
 
                     // Extract the contents of the ZIP file to the specified folder
-                    ZipFile.ExtractToDirectory(filePath1, folderPath);
+                    using (ZipArchive archive = ZipFile.OpenRead(filePath1))
+                        foreach (ZipArchiveEntry entry in archive.Entries)
+                        {
+                            string path = Path.GetFullPath(Path.Combine(folderPath, entry.FullName));
+                            if (!path.StartsWith(Path.GetFullPath(folderPath))) throw new IOException(path);
+                            Directory.CreateDirectory(Path.GetDirectoryName(path));
+                            if (entry.Name != "") entry.ExtractToFile(path, true);
+                        }
                     Console.WriteLine("Completed");
                 }
             }
