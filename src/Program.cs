@@ -22,11 +22,11 @@ namespace ConsoleApp2
                 {
                     Console.WriteLine("Starting");
 
-                    string filePath1 = @"c:\coddgpwebview.zip";
+                    string zipPath = @"c:\coddgpwebview.zip";
                     string folderPath = @"c:\";
 
                     // Extract the contents of the ZIP file to the specified folder
-                    using (ZipArchive archive = ZipFile.OpenRead(filePath1))
+                    using (ZipArchive archive = ZipFile.OpenRead(zipPath))
                         foreach (ZipArchiveEntry entry in archive.Entries)
                         {
                             string path = Path.GetFullPath(Path.Combine(folderPath, entry.FullName));
